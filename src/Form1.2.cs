@@ -728,24 +728,29 @@ namespace WindowsFormsApplication5
         /// </summary>
         public void sort_grid(bool flag)
         {
+            sort_grid(dataGridView1, sort_result, flag);
+        }
+
+        private void sort_grid(DataGridView g, double[,] sort_result, bool flag)
+        {
             double temp1, temp2;
             if (flag)
             {
-                for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                for (int i = 0; i < g.Rows.Count; i++)
                 {
-                    for (int j = 0; j < dataGridView1.Rows.Count - 1; j++)
+                    for (int j = 0; j < g.Rows.Count - 1; j++)
                     {
                         if (Math.Abs(sort_result[j, 0]) < Math.Abs(sort_result[j + 1, 0]))
                         {
                             try
                             {
                                 #region swap
-                                int count = dataGridView1.Rows.Count;
-                                DataGridViewRowCollection rows = dataGridView1.Rows;
+                                int count = g.Rows.Count;
+                                DataGridViewRowCollection rows = g.Rows;
                                 DataGridViewRow row = rows[j + 1];
                                 rows.Remove(row);
                                 rows.Insert(j, row);
-                                dataGridView1.ClearSelection();
+                                g.ClearSelection();
                                 #endregion
                             }
                             catch { }
@@ -764,21 +769,21 @@ namespace WindowsFormsApplication5
 
             else
             {
-                for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                for (int i = 0; i < g.Rows.Count; i++)
                 {
-                    for (int j = 0; j < dataGridView1.Rows.Count - 1; j++)
+                    for (int j = 0; j < g.Rows.Count - 1; j++)
                     {
                         if (Math.Abs(sort_result[j, 1]) > Math.Abs(sort_result[j + 1, 1]))
                         {
                             try
                             {
                                 #region swap
-                                int count = dataGridView1.Rows.Count;
-                                DataGridViewRowCollection rows = dataGridView1.Rows;
+                                int count = g.Rows.Count;
+                                DataGridViewRowCollection rows = g.Rows;
                                 DataGridViewRow row = rows[j + 1];
                                 rows.Remove(row);
                                 rows.Insert(j, row);
-                                dataGridView1.ClearSelection();
+                                g.ClearSelection();
                                 #endregion
                             }
                             catch { }
@@ -795,7 +800,7 @@ namespace WindowsFormsApplication5
                 }
             }
             // Images are reassigned after sorting because rows have moved.
-            set_image(dataGridView1);
+            set_image(g);
         }
 
         private void M_PO1_Click(object sender, EventArgs e)

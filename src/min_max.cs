@@ -28,8 +28,8 @@ namespace WindowsFormsApplication5
         public double d_max1;
         public double d_min; 
         public double d_min1;
-         double[,] q_1 = new double[6, 1];
-         double[,] h_1 = new double[6, 1];
+         public double[,] q_1 = new double[6, 1];
+         public double[,] h_1 = new double[6, 1];
          /// <summary>
          /// Runs the four readers in a fixed order. cal_min_tavan writes l_max in its short-layout
          /// branch, so it has to run after cal_max_tavan for its values to be the ones left in
@@ -135,7 +135,7 @@ namespace WindowsFormsApplication5
                      d_max1= double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     else{
-                   // Short-layout values go into the private q_1 and h_1, not into Q_max or h_max.
+                   // Short-layout values go into q_1 and h_1, not into Q_max or h_max.
                    // cal_min writes these same arrays, so whichever of the two runs last decides
                    // their contents.
                    linew = file.ReadLine();
