@@ -145,7 +145,7 @@ namespace WindowsFormsApplication5
                                             else
                                             {
 
-                                                if (check_exist(name))
+                                                if (check_exist(name_2))
                                                 {
                                                     name = token_name[i] + "/1";
                                                 }
@@ -221,7 +221,7 @@ namespace WindowsFormsApplication5
                                                 else
                                                 {
 
-                                                    if (check_exist(name))
+                                                    if (check_exist(name_2))
                                                     {
                                                         name = token_name[i] + "/1";
                                                     }
@@ -276,7 +276,7 @@ namespace WindowsFormsApplication5
                                             else
                                             {
 
-                                                if (check_exist(name))
+                                                if (check_exist(name_2))
                                                 {
                                                     name = token_name[i] + "/1";
                                                 }
@@ -318,7 +318,7 @@ namespace WindowsFormsApplication5
                             // that fits, so one record can yield rows for several stages. result
                             // and the interpolation reuse the arrays already filled for this
                             // record.
-                            if (check_(name))
+                            if (check_(name_2))
                             {
                                 int bi_count = 0;
                                 while (bi_count < token_tarash.Count)
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication5
                                                     else
                                                     {
 
-                                                        if (check_exist(name))
+                                                        if (check_exist(name_2))
                                                         {
                                                             name = token_name[i] + "/1";
                                                         }
@@ -395,7 +395,7 @@ namespace WindowsFormsApplication5
                                             if (flag_p != -1)
                                             {
                                                 flag_p = 350d;
-                                                if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < 350d)
+                                                if (tavan1.set_tavan_tarash(name_2, x, d1, d2, Q1, H1, Q2, H2, result, false) < 350d)
                                                 {
                                                     for (int i = 0; i < count_search_pomp; ++i)
                                                     {
@@ -412,7 +412,7 @@ namespace WindowsFormsApplication5
                                                         else
                                                         {
 
-                                                            if (check_exist(name))
+                                                            if (check_exist(name_2))
                                                             {
                                                                 name = token_name[i] + "/1";
                                                             }
@@ -465,7 +465,7 @@ namespace WindowsFormsApplication5
                                                     else
                                                     {
 
-                                                        if (check_exist(name))
+                                                        if (check_exist(name_2))
                                                         {
                                                             name = token_name[i] + "/1";
                                                         }
@@ -585,7 +585,7 @@ namespace WindowsFormsApplication5
                                                     else
                                                     {
 
-                                                        if (check_exist(name))
+                                                        if (check_exist(name_2))
                                                         {
                                                             name = token_name[i] + "/1";
                                                         }
@@ -629,7 +629,7 @@ namespace WindowsFormsApplication5
                                                 else
                                                 {
 
-                                                    if (check_exist(name))
+                                                    if (check_exist(name_2))
                                                     {
                                                         name = token_name[i] + "/1";
                                                     }
