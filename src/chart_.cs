@@ -261,6 +261,7 @@ namespace WindowsFormsApplication5
             this.txtinfo.Multiline = true;
             this.txtinfo.Name = "txtinfo";
             this.txtinfo.ReadOnly = true;
+            this.txtinfo.TabStop = false;
             this.txtinfo.Width = 220;
             this.buttonX1.ColorTable = eButtonColor.OrangeWithBackground;
             this.buttonX1.Dock = DockStyle.Top;

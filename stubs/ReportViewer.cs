@@ -108,7 +108,7 @@ namespace Microsoft.Reporting.WinForms
     /// <summary>Shows the rendered text of its LocalReport in a read-only text box.</summary>
     public class ReportViewer : UserControl
     {
-        readonly TextBox page = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false };
+        readonly TextBox page = new TextBox { Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false };
 
         public ReportViewer()
         {
