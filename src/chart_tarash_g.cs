@@ -63,7 +63,7 @@ namespace WindowsFormsApplication5
         public override Form report()
         {
             return fill(new print_chart1(), "txtq_1", Q.ToString(), "txtunit_q", q_unit, "txth_1", y.ToString(), "txtunit_h", h_unit,
-                "txtcurrentrpm", current_rpm.ToString(), "txtdiax", diax_un, "txtdiax_min", d_2.ToString(), "txtdiax_max", d_1.ToString(),
+                "txtcurrentrpm", current_rpm.ToString(), "txtdiax", diax_un, "txtdiax_min", single ? "-" : d_2.ToString(), "txtdiax_max", single ? "-" : d_1.ToString(),
                 "txttavan", power_r_y.ToString("0.##"), "txttavan_max", power_max().ToString("0.##"), "txteff", eff_r_y.ToString("0.#"),
                 "txtnpsh", npsh_r_y.ToString("0.##"), "name_pomp", name);
         }
