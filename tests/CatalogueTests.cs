@@ -20,7 +20,7 @@ public class CatalogueTests : ProgramTest
         Assert.Equal(new[] { "DSP 25-125" }, cells(g, 2));
         Assert.Equal(new[] { "M_DSP" }, menu.Items.Cast<ToolStripMenuItem>().Where(i => i.Checked).Select(i => i.Name));
         menu.Items["M_HOP"].PerformClick();
-        Assert.Equal(0, g.Rows.Count);
+        Assert.Equal(new[] { "HOP 65-200" }, cells(g, 2));
     }
 
     [Fact]
