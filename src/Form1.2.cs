@@ -571,10 +571,9 @@ namespace WindowsFormsApplication5
                         temp1 = Convert.ToDouble(q, System.Globalization.CultureInfo.InvariantCulture);
                         // Converts litres per second to cubic metres per hour: 10 l/s becomes 36.
                         double temp2 = temp1 * 3.6;
-                        // ToString uses the current culture; replacing "/" keeps the later
-                        // invariant parse working where that culture writes "/" as decimal
-                        // separator.
-                        q = temp2.ToString();
+                        // ToString uses the invariant culture, so the later invariant parse reads
+                        // the same number whatever the current culture's decimal separator.
+                        q = temp2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         q = q.Replace("/", ".");
                     }
                     if (q_gnafti.Text == "(گالن بر دقیقه(آمریکایی"
@@ -583,7 +582,7 @@ namespace WindowsFormsApplication5
                         temp1 = Convert.ToDouble(q, System.Globalization.CultureInfo.InvariantCulture);
                         // US gallons per minute to cubic metres per hour: 100 gpm becomes 22.71.
                         double temp2 = temp1 * 0.2271;
-                        q = temp2.ToString();
+                        q = temp2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         q = q.Replace("/", ".");
                     }
                     if (q_gnafti.Text == "بشکه در روز")
@@ -591,7 +590,7 @@ namespace WindowsFormsApplication5
                         temp1 = Convert.ToDouble(q, System.Globalization.CultureInfo.InvariantCulture);
                         // Barrels per day to cubic metres per hour: 1000 becomes 6.62.
                         double temp2 = temp1 * 0.00662;
-                        q = temp2.ToString();
+                        q = temp2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         q = q.Replace("/", ".");
                     }
 
@@ -600,7 +599,7 @@ namespace WindowsFormsApplication5
                         temp1 = Convert.ToDouble(h, System.Globalization.CultureInfo.InvariantCulture);
                         // Feet to metres: 100 ft becomes 30.48.
                         double temp2 = temp1 * 0.3048;
-                        h = temp2.ToString();
+                        h = temp2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         h = h.Replace("/", ".");
                     }
 

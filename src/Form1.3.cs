@@ -591,11 +591,18 @@ namespace WindowsFormsApplication5
                     c.flag_nafti = true;
                     
                     // These parse with the invariant culture, so the decimal separator must be
-                    // '.'. An empty or non-numeric field throws FormatException, and nothing here
-                    // catches it.
-                    c.current_rpm = double.Parse(txtrpm_1.Text, CultureInfo.InvariantCulture);
-                    c.Q = double.Parse(txtq_1.Text, CultureInfo.InvariantCulture);
-                    c.y = double.Parse(txth_1.Text, CultureInfo.InvariantCulture);
+                    // '.'. An empty or non-numeric field opens no window, as the search ends quietly
+                    // on one.
+                    try
+                    {
+                        c.current_rpm = double.Parse(txtrpm_1.Text, CultureInfo.InvariantCulture);
+                        c.Q = double.Parse(txtq_1.Text, CultureInfo.InvariantCulture);
+                        c.y = double.Parse(txth_1.Text, CultureInfo.InvariantCulture);
+                    }
+                    catch
+                    {
+                        return;
+                    }
                     c.q_unit = q_nafti.Text;
                     c.h_unit = h_nafti.Text;
                     // Finds the first entry in show_info_nafti whose name matches this row. It

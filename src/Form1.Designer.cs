@@ -103,8 +103,15 @@ namespace WindowsFormsApplication5
                 }
                 chart_f.flag_nafti = false;
                 chart_f.current_rpm = this.current_rpm;
-                chart_f.Q = double.Parse(txtq.Text, System.Globalization.CultureInfo.InvariantCulture);
-                chart_f.y = double.Parse(txth.Text, System.Globalization.CultureInfo.InvariantCulture);
+                try
+                {
+                    chart_f.Q = double.Parse(txtq.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    chart_f.y = double.Parse(txth.Text, System.Globalization.CultureInfo.InvariantCulture);
+                }
+                catch
+                {
+                    return;
+                }
                 chart_f.q_unit = q_gnafti.Text;
                 chart_f.h_unit = h_gnafti.Text;
                 for (int i = 0; i < show_info.Count; i++)

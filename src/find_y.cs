@@ -70,14 +70,15 @@ namespace WindowsFormsApplication5
                 }
                 double x_y = 0; double y_y = 0;
                 // n_nex is empty when no sample lies within ±t of px. Indexing it then throws, and
-                // the catch sets the -1e10 sentinel.
-                double len = (double)Xx[(int)n_nex[0]]; y_y = (double)Yx[(int)n_nex[0]];
+                // the catch sets the -1e10 sentinel. Yx starts with a placeholder, so sample n's
+                // value is Yx[n + 1]; the sample nearest px wins.
+                double len = Math.Abs((double)Xx[(int)n_nex[0]] - px); y_y = (double)Yx[(int)n_nex[0] + 1];
                 for (int j = 1; j < n_nex.Count; j++)
                 {
                     x_y = (double)Xx[(int)n_nex[j]];
                     if (Math.Abs(x_y - px) < len)
                     {
-                        len = x_y; y_y = (double)Yx[(int)n_nex[j]];
+                        len = Math.Abs(x_y - px); y_y = (double)Yx[(int)n_nex[j] + 1];
                     }
                 }
                 min_ = min_0;

@@ -47,6 +47,18 @@ public class CurveTests : ProgramTest
     }
 
     [Fact]
+    public void A_curve_cell_opens_nothing_once_the_flow_box_is_emptied()
+    {
+        Form1 f = show(new Form1());
+        DataGridView g = water(f, "108", "38.1");
+        find<TextBox>(f, "txtq").Text = "";
+        raise(g, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+        g = oil(f, "200", "70");
+        find<TextBox>(f, "txth_1").Text = "";
+        raise(g, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+    }
+
+    [Fact]
     public void Catalogue_name_leads_to_its_record_and_a_plain_record_opens_its_curves()
     {
         Assert.Equal("65-200", s_pomp.record("EA 65-200", false));

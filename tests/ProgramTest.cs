@@ -42,7 +42,7 @@ public abstract class ProgramTest : IDisposable
     /// <summary>Raises a control's event as the user's mouse or click would.</summary>
     protected static void raise(Control c, string method, EventArgs e)
     {
-        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
     }
 
     protected static string[] cells(DataGridView g, int column)

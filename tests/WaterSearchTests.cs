@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApplication5;
 using Xunit;
@@ -37,6 +39,17 @@ public class WaterSearchTests : ProgramTest
         DataGridView other = water(show(new Form1()), "30", "125", q_unit: 1, h_unit: 1);
         Assert.Equal(cells(metric, 2), cells(other, 2));
         Assert.Equal(cells(metric, 3), cells(other, 3));
+        // The same where the culture writes a decimal comma.
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(cells(metric, 2), cells(water(show(new Form1()), "30", "125", q_unit: 1, h_unit: 1), 2));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]
@@ -77,6 +90,17 @@ public class WaterSearchTests : ProgramTest
         // The single curve 25-125 peaks at its last point: 17 m³/h, 16.22 m, 42 %.
         double[,] q = column(0, 4, 8, 12, 15, 17), h = column(22, 21.68, 20.72, 19.12, 17.5, 16.22);
         Assert.Equal(17 * 16.22 * 9.81 / (36 * 42), new tavan().set_tavan_bitarash("25-125", h, q, false), 2);
+    }
+
+    [Fact]
+    public void A_curve_is_read_at_the_sample_nearest_the_flow()
+    {
+        double[,] d = column(219, 219, 219, 219, 219, 219), q = column(0, 40, 80, 120, 150, 170);
+        // 65-200's efficiency on the full impeller at its first point, where the curve is steep.
+        Assert.Equal(45, new eff().set_tavan("65-200", false, q, 40, 219, d, column(150, 150, 150, 150, 150, 150)), 2);
+        // The shut-off head, at the first sample.
+        find_y.find_pomp(column(50, 48.89, 45.57, 40.03, 34.43, 30), q, 0, 0, 6, 0.1, 0);
+        Assert.Equal(50, find_y.y_, 2);
     }
 
     private static double[,] column(params double[] v)
