@@ -24,6 +24,7 @@ namespace WindowsFormsApplication5
             // is 14 lines. Records before it use the two-diameter layout: 6+6 flows, 6+6 heads,
             // d1, d2, stage, rpm, which is 28 lines.
             bool flag_break = false;
+            using (file)
             while (!file.EndOfStream)
             {
                 name = file.ReadLine();

@@ -33,6 +33,7 @@ namespace WindowsFormsApplication5
             // directory.
             if (flag_nafti == true) sr = new System.IO.StreamReader("pump_1.txt");
             else sr = new System.IO.StreamReader("pump.txt");
+            using (sr)
             while (!sr.EndOfStream)
             {
 

@@ -126,6 +126,7 @@ namespace WindowsFormsApplication5
         private void set_tabaghe_tarash() {
             System.IO.StreamReader sr = new System.IO.StreamReader("data2.txt");
             count_tabaghe_tarash = 0;
+            using (sr)
             while (!sr.EndOfStream) {
                 tabaghe_tarash[count_tabaghe_tarash] = sr.ReadLine();
                 count_tabaghe_tarash++;
@@ -136,6 +137,7 @@ namespace WindowsFormsApplication5
         {
             System.IO.StreamReader sr = new System.IO.StreamReader("data3_1.txt");
             count_tarash_limit = 0;
+            using (sr)
             while (!sr.EndOfStream)
             {
                 tabaghe_tarash_limit[count_tarash_limit] = sr.ReadLine();
@@ -147,6 +149,7 @@ namespace WindowsFormsApplication5
         {
             count_pomp_type = 0;
             System.IO.StreamReader sr = new System.IO.StreamReader("data5_1.txt");
+            using (sr)
             while (!sr.EndOfStream)
             {
                 pomp_type[count_pomp_type] = sr.ReadLine();
@@ -287,6 +290,7 @@ namespace WindowsFormsApplication5
             System.IO.StreamReader sr = new System.IO.StreamReader("data1_1.txt");
             string ss = "";
             bool ff = false;
+            using (sr)
             while (!sr.EndOfStream) {
                 name = sr.ReadLine();
                 // ff is set here and never cleared inside the loop. Once a "*" line has been seen,
@@ -1330,6 +1334,7 @@ namespace WindowsFormsApplication5
         /// </summary>
         public void run(string txtq_1, string txth_1, System.Windows.Forms.ComboBox txtrpm_1, System.Windows.Forms.TextBox txtmin1_1, System.Windows.Forms.TextBox txtmax1_1, System.Windows.Forms.CheckBox C_PO1_1, System.Windows.Forms.CheckBox C_PO2_1, System.Windows.Forms.CheckBox C_PB1_1, System.Windows.Forms.CheckBox C_PB4_1, System.Windows.Forms.CheckBox C_PV1_1, System.Windows.Forms.CheckBox CC_PV4_1) {
             dataGridView1.Clear();
+            show_info.Clear();
             token_tarash.Clear();
             txtq = new System.Windows.Forms.TextBox();
             txth = new System.Windows.Forms.TextBox();

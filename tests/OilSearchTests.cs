@@ -16,6 +16,18 @@ public class OilSearchTests : ProgramTest
     }
 
     [Fact]
+    public void A_second_run_keeps_one_entry_a_row()
+    {
+        Form1 f = show(new Form1());
+        find<CheckBox>(f, "C_PO2").Checked = true;
+        nafti1 n = new nafti1();
+        for (int i = 0; i < 2; i++)
+            n.run("200", "70", find<ComboBox>(f, "txtrpm_1"), find<TextBox>(f, "txtmin1_1"), find<TextBox>(f, "txtmax1_1"), find<CheckBox>(f, "C_PO1"),
+                find<CheckBox>(f, "C_PO2"), find<CheckBox>(f, "C_PB1"), find<CheckBox>(f, "C_PB4"), find<CheckBox>(f, "C_PV1"), find<CheckBox>(f, "CC_PV4"));
+        Assert.Equal(n.get_data().Count, n.show_info.Count);
+    }
+
+    [Fact]
     public void Sort_boxes_reorder_rows_with_their_figures()
     {
         Form1 f = show(new Form1());

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,6 +19,8 @@ public class WaterSearchTests : ProgramTest
         Assert.Equal(example, cells(g, 2));
         Assert.Equal(new[] { "209/201", "210", "210", "163", "-" }, cells(g, 3));
         Assert.All(g.Rows.Cast<DataGridViewRow>(), r => Assert.IsAssignableFrom<Image>(r.Cells[0].Value));
+        // The efficiency lookups leave pump.txt closed.
+        new FileStream("pump.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
     }
 
     [Fact]
