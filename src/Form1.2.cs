@@ -260,9 +260,9 @@ namespace WindowsFormsApplication5
                     if (result == 0)
                         run(6);
 
-                    // The method returns true whenever the duty point passed check_point, even if
-                    // every run left result at 0.
-                    return true;
+                    // The method returns true when the duty point passed check_point and a run
+                    // found a diameter.
+                    return result != 0;
                 }
             }
             else
@@ -382,9 +382,8 @@ namespace WindowsFormsApplication5
             double py_temp = py + 1;
             for (int n = 0; n < t_i.Count; n++)
             {
-                x_temp = (double)t_p[(int)t_i[n]];
-                // Because t_p has a leading 0, t_p[j] is the head of sample j-1, one grid step
-                // below the stored flow index.
+                // Because t_p has a leading 0, the head of sample j is t_p[j + 1].
+                x_temp = (double)t_p[(int)t_i[n] + 1];
                 if ((x_temp <= (py + 1) && py <= x_temp) && x_temp <= py_temp)
                 {
                     py_temp = x_temp;

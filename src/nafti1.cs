@@ -1062,8 +1062,8 @@ namespace WindowsFormsApplication5
                 if (check_point())
                 {
                     // result = 0 marks "no diameter found". The tolerance widens step by step from
-                    // 0.1 to 6 until a sweep finds one. The method still returns true after
-                    // check_point passes, even when every sweep fails and result stays 0.
+                    // 0.1 to 6 until a sweep finds one. The method returns false when every sweep
+                    // fails and result stays 0.
                     result = 0;
                     run(0.1);
                     if (result == 0) run(0.5);
@@ -1078,7 +1078,7 @@ namespace WindowsFormsApplication5
                     if (result == 0) run(5);
                     if (result == 0) run(5.5);
                     if (result == 0) run(6);
-                    return true;
+                    return result != 0;
                 }
             }
             else return false;
@@ -1153,8 +1153,7 @@ namespace WindowsFormsApplication5
                 temp2 = (q_min + ((q_max - q_min) * temp));
                 arrayy.Add(temp2);
                 // Indices here are one lower than the matching entries in arrayy2, because arrayy2
-                // starts with a leading 0. So the lookup below reads the head of the sample just
-                // before the flow that passed the window test.
+                // starts with a leading 0, so the lookup below adds one.
                 if (px - t <= temp2 && temp2 <= px + t) arrayy3.Add(i);
                 temp = temp + 0.0001;
 
@@ -1180,7 +1179,7 @@ namespace WindowsFormsApplication5
             double max_2 = py + 1;
             for (int i = 0; i < arrayy3.Count; i++)
             {
-                double d2_1 = (double)arrayy2[((int)arrayy3[i])];
+                double d2_1 = (double)arrayy2[((int)arrayy3[i]) + 1];
                 if (d2_1 <= (py + 1) && py <= d2_1 && d2_1 <= max_2)
                 {
                     max_2 = d2_1;
