@@ -31,10 +31,8 @@ namespace WindowsFormsApplication5
          public double[,] q_1 = new double[6, 1];
          public double[,] h_1 = new double[6, 1];
          /// <summary>
-         /// Runs the four readers in a fixed order. cal_min_tavan writes l_max in its short-layout
-         /// branch, so it has to run after cal_max_tavan for its values to be the ones left in
-         /// l_max. The method always returns true. A missing file, a bad number or running out of
-         /// lines raises an exception from the reader instead.
+         /// Runs the four readers in a fixed order. The method always returns true. A missing file,
+         /// a bad number or running out of lines raises an exception from the reader instead.
          /// </summary>
          public bool data(string nam1, string nam2, bool nafti)
         {
@@ -61,6 +59,7 @@ namespace WindowsFormsApplication5
             }
             string linew="";
             bool nadi=false;
+            using (file)
             while (!file.EndOfStream)
             {
                 line = file.ReadLine();
@@ -78,9 +77,8 @@ namespace WindowsFormsApplication5
                 // value lines, which are 6 q, 6 h and 2 more.
                 if (line == name_file)
                 {
-                    // This branch consumes 26 of the 28 lines. The last two are left for the outer
-                    // loop, which reads them as candidate names and finds no match. A value line
-                    // equal to some case name would break this alignment.
+                    // This branch consumes all 28 lines, so the outer loop goes on at the next
+                    // record's name.
                     if(!nadi){
                   
                     linew = file.ReadLine();
@@ -133,6 +131,8 @@ namespace WindowsFormsApplication5
                     d_max= double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
                      d_max1= double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    linew = file.ReadLine();
+                    linew = file.ReadLine();
                     }
                     else{
                    // Short-layout values go into q_1 and h_1, not into Q_max or h_max.
@@ -246,6 +246,7 @@ namespace WindowsFormsApplication5
             else {
                 file = new System.IO.StreamReader(@"pump.txt");
             }
+             using (file)
              while(!file.EndOfStream)
              {
                  line=file.ReadLine();
@@ -384,6 +385,7 @@ namespace WindowsFormsApplication5
             }
              string linew = "";
           bool    nadi = false;
+            using (file)
             while (!file.EndOfStream)
             {
                 line = file.ReadLine();
@@ -447,6 +449,8 @@ namespace WindowsFormsApplication5
                     d_min1 = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
                     d_min= double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    linew = file.ReadLine();
+                    linew = file.ReadLine();
                     }
                     else
                     {
@@ -557,6 +561,7 @@ namespace WindowsFormsApplication5
                  else {
                      file = new System.IO.StreamReader(@"pump.txt");
                  }
+             using (file)
              while(!file.EndOfStream)
              {
                  line=file.ReadLine();
@@ -606,21 +611,20 @@ namespace WindowsFormsApplication5
                      }
                      else
 {
-                    // In the short layout the six values go into l_max, index 0 through 5, the
-                    // same array that cal_max_tavan fills. Because data() runs this method later,
-                    // these values are the ones that stay in l_max.
+                    // In the short layout the six values go into l_min, index 0 through 5, as
+                    // cal_max_tavan puts those of the max case into l_max.
                     linew = file.ReadLine();
-                    l_max[0,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    l_min[0,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
-                    l_max[1,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    l_min[1,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
-                    l_max[2,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    l_min[2,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
-                    l_max[3,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    l_min[3,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
-                    l_max[4,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    l_min[4,0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                     linew = file.ReadLine();
-                    l_max[5, 0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
+                    l_min[5, 0] = double.Parse(linew, System.Globalization.CultureInfo.InvariantCulture);
                          }
                  }
                  else

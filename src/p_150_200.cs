@@ -24,6 +24,7 @@ namespace WindowsFormsApplication5
             d.name = "150-200.1";
             d.flag_nafti = flag_nafti;
             d.ShowDialog();
+            d.Dispose();
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
@@ -32,6 +33,7 @@ namespace WindowsFormsApplication5
             d.name = "150-200.2";
             d.flag_nafti = flag_nafti;
             d.ShowDialog();
+            d.Dispose();
 
         }
 

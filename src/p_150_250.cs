@@ -33,6 +33,7 @@ namespace WindowsFormsApplication5
                 flag_nafti = this.flag_nafti
             };
             chart_.ShowDialog();
+            chart_.Dispose();
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
@@ -43,6 +44,7 @@ namespace WindowsFormsApplication5
                 flag_nafti = this.flag_nafti
             };
             chart_.ShowDialog();
+            chart_.Dispose();
         }
 
         protected override void Dispose(bool disposing)

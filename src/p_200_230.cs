@@ -25,6 +25,8 @@ namespace WindowsFormsApplication5
             d.flag_nafti = flag_nafti;
 
             d.ShowDialog();
+
+            d.Dispose();
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
@@ -33,6 +35,7 @@ namespace WindowsFormsApplication5
             d.name = "200-230.2";
             d.flag_nafti = flag_nafti;
             d.ShowDialog();
+            d.Dispose();
 
         }
 

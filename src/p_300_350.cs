@@ -35,6 +35,7 @@ namespace WindowsFormsApplication5
                 flag_nafti = this.flag_nafti
             };
             chart_.ShowDialog();
+            chart_.Dispose();
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
@@ -45,6 +46,7 @@ namespace WindowsFormsApplication5
                 flag_nafti = this.flag_nafti
             };
             chart_.ShowDialog();
+            chart_.Dispose();
         }
 
         private void buttonX3_Click(object sender, EventArgs e)
@@ -55,6 +57,7 @@ namespace WindowsFormsApplication5
                 flag_nafti = this.flag_nafti
             };
             chart_.ShowDialog();
+            chart_.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -219,8 +219,8 @@ namespace WindowsFormsApplication5
 
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                // The extension is always appended to the name returned by the dialog.
-                FileStream fs = new FileStream(fileDialog.FileName + @".pdf", FileMode.Create);
+                // The extension is appended when the name returned by the dialog lacks it.
+                FileStream fs = new FileStream(fileDialog.FileName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? fileDialog.FileName : fileDialog.FileName + @".pdf", FileMode.Create);
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }
@@ -255,8 +255,8 @@ namespace WindowsFormsApplication5
 
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                // ".xls" is appended whatever name the dialog returned.
-                FileStream fs = new FileStream(fileDialog.FileName + @".xls", FileMode.Create);
+                // ".xls" is appended when the name the dialog returned lacks it.
+                FileStream fs = new FileStream(fileDialog.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? fileDialog.FileName : fileDialog.FileName + @".xls", FileMode.Create);
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
                     
@@ -289,7 +289,7 @@ namespace WindowsFormsApplication5
             fileDialog.FileName = DisplayName;
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                FileStream fs = new FileStream(fileDialog.FileName + @".doc", FileMode.Create);
+                FileStream fs = new FileStream(fileDialog.FileName.EndsWith(".doc", StringComparison.OrdinalIgnoreCase) ? fileDialog.FileName : fileDialog.FileName + @".doc", FileMode.Create);
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }
@@ -308,24 +308,24 @@ namespace WindowsFormsApplication5
         }
 
         /// <summary>
-        /// Picks an axis step from the axis maximum using open ranges. Values of 0 or below, and
-        /// exact bounds such as 10, 100, 500, 1000, 5000 and 10000, fall to the final branch and
-        /// return 10. For example, 7 gives 1, 60 gives 5 and 12000 gives 2000.
+        /// Picks an axis step from the axis maximum; each range holds its upper bound. Values of 0
+        /// or below fall to the final branch and return 10. For example, 7 gives 1, 60 gives 5,
+        /// 1000 gives 100 and 12000 gives 2000.
         /// </summary>
         public double betweeen(double m)
         {
 
-            if ((0 < m) && (m < 10))
+            if ((0 < m) && (m <= 10))
                 return 1;
-            else if ((10 < m) && (m < 100))
+            else if ((10 < m) && (m <= 100))
                 return 5;
-            else if ((100 < m) && (m < 500))
+            else if ((100 < m) && (m <= 500))
                 return 50;
-            else if ((500 < m) && (m < 1000))
+            else if ((500 < m) && (m <= 1000))
                 return 100;
-            else if ((1000 < m) && (m < 5000))
+            else if ((1000 < m) && (m <= 5000))
                 return 500;
-            else if ((5000 < m) && (m < 10000))
+            else if ((5000 < m) && (m <= 10000))
                 return 1000;
             else if ((10000 < m))
                 return 2000;

@@ -125,22 +125,22 @@ namespace WindowsFormsApplication5
 
         /// <summary>
         /// Picks an axis step for an upper value m. For example, 250 gives 50 and 3000 gives 500.
-        /// The bounds are strict, so values exactly on 10, 100, 500, 1000 or 5000 fall through to
-        /// 10. So do zero, negatives and anything of 10000 or more.
+        /// Each range holds its upper bound, so 1000 gives 100. Zero, negatives and anything over
+        /// 10000 fall through to 10.
         /// </summary>
         public double betweeen(double m)
         {
-            if (0 < m && m < 10)
+            if (0 < m && m <= 10)
                 return 1;
-            else if (10 < m && m < 100)
+            else if (10 < m && m <= 100)
                 return 5;
-            else if (100 < m && m < 500)
+            else if (100 < m && m <= 500)
                 return 50;
-            else if (500 < m && m < 1000)
+            else if (500 < m && m <= 1000)
                 return 100;
-            else if (1000 < m && m < 5000)
+            else if (1000 < m && m <= 5000)
                 return 500;
-            else if (5000 < m && m < 10000)
+            else if (5000 < m && m <= 10000)
                 return 1000;
             else
                 return 10;
@@ -223,10 +223,10 @@ namespace WindowsFormsApplication5
             sfd.FileName = file_name;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                // The extension is always appended, so a name typed with .pdf ends up as .pdf.pdf.
-                // FileMode.Create overwrites an existing file of that name.
+                // The extension is appended when the name lacks it. FileMode.Create overwrites an
+                // existing file of that name.
                 System.IO.FileStream fs =
-                   new System.IO.FileStream(sfd.FileName + ".pdf", System.IO.FileMode.Create);
+                   new System.IO.FileStream(sfd.FileName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? sfd.FileName : sfd.FileName + ".pdf", System.IO.FileMode.Create);
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }
@@ -248,17 +248,17 @@ namespace WindowsFormsApplication5
             reportViewer1.LocalReport.DisplayName = file_name;
             report.DataSources.Clear();
             // Same flow as the PDF export, using the Excel renderer. The bytes are written
-            // unchanged under the extension appended below.
+            // unchanged under the extension below.
             byte[] bytes = this.reportViewer1.LocalReport.Render("Excel", null, out mimeType, out encoding, out fileNameExtension, out streams, out warnings);
             SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = "*xlxs files *.xlxs|*.*";
+            sfd.Filter = "*xls files *.xls|*.*";
             sfd.FilterIndex = 2;
             sfd.RestoreDirectory = true;
             sfd.FileName = file_name;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 System.IO.FileStream fs =
-                   new System.IO.FileStream(sfd.FileName + ".xlxs", System.IO.FileMode.Create);
+                   new System.IO.FileStream(sfd.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? sfd.FileName : sfd.FileName + ".xls", System.IO.FileMode.Create);
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }
@@ -288,7 +288,7 @@ namespace WindowsFormsApplication5
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 System.IO.FileStream fs =
-                   new System.IO.FileStream(sfd.FileName + ".doc", System.IO.FileMode.Create);
+                   new System.IO.FileStream(sfd.FileName.EndsWith(".doc", StringComparison.OrdinalIgnoreCase) ? sfd.FileName : sfd.FileName + ".doc", System.IO.FileMode.Create);
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }

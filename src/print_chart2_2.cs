@@ -125,40 +125,39 @@ namespace WindowsFormsApplication5
         }
 
         /// <summary>
-        /// This maps a value to a step size by range, with both ends of each range exclusive. For
-        /// example, 7 gives 1, 75 gives 5, 750 gives 100 and 7500 gives 1000. Zero, negatives,
-        /// values of 10000 or more, and exact boundaries such as 10, 100 or 500 all fall through to
-        /// 10.
+        /// This maps a value to a step size by range, each range holding its upper bound. For
+        /// example, 7 gives 1, 75 gives 5, 750 gives 100, 1000 gives 100 and 7500 gives 1000.
+        /// Zero, negatives and values over 10000 fall through to 10.
         /// </summary>
         public double betweeen(double m)
         {
             
-            if(0 < m && m < 10)
+            if(0 < m && m <= 10)
             {
                 return 1;
             }
 
-            if (10 < m && m < 100)
+            if (10 < m && m <= 100)
             {
                 return 5;
             }
 
-            if (100 < m && m < 500)
+            if (100 < m && m <= 500)
             {
                 return 50;
             }
 
-            if (500 < m && m < 1000)
+            if (500 < m && m <= 1000)
             {
                 return 100;
             }
 
-            if (1000 < m && m < 5000)
+            if (1000 < m && m <= 5000)
             {
                 return 500;
             }
 
-            if (5000 < m && m < 10000)
+            if (5000 < m && m <= 10000)
             {
                 return 1000;
             }
@@ -285,9 +284,9 @@ namespace WindowsFormsApplication5
             trackFileDialog.FileName = name;
             if (trackFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // The extension is always appended to the chosen name, so a name already ending in
-                // .pdf gets a second one. FileMode.Create overwrites an existing file.
-                FileStream trackFileName = new FileStream(trackFileDialog.FileName + ".pdf", FileMode.Create);
+                // The extension is appended when the chosen name lacks it. FileMode.Create
+                // overwrites an existing file.
+                FileStream trackFileName = new FileStream(trackFileDialog.FileName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? trackFileDialog.FileName : trackFileDialog.FileName + ".pdf", FileMode.Create);
                 trackFileName.Write(bytepdf, 0, bytepdf.Length);
                 trackFileName.Close();
             }
@@ -310,15 +309,15 @@ namespace WindowsFormsApplication5
             local.DataSources.Clear();
             byte[] byteexel = reportViewer1.LocalReport.Render("Excel", null, out mimeType, out encoding, out extension, out streamids, out warnings);
             SaveFileDialog trackFileDialog = new SaveFileDialog();
-            trackFileDialog.Filter = "*xlxs files *.xlxs|*.*";
+            trackFileDialog.Filter = "*xls files *.xls|*.*";
             trackFileDialog.FilterIndex = 2;
             trackFileDialog.RestoreDirectory = true;
 
             trackFileDialog.FileName = name;
             if (trackFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // As with the PDF export, the extension is appended to whatever name was chosen.
-                FileStream trackFileName = new FileStream(trackFileDialog.FileName + ".xlxs", FileMode.Create);
+                // As with the PDF export, the extension is appended when the chosen name lacks it.
+                FileStream trackFileName = new FileStream(trackFileDialog.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? trackFileDialog.FileName : trackFileDialog.FileName + ".xls", FileMode.Create);
                 trackFileName.Write(byteexel, 0, byteexel.Length);
                 trackFileName.Close();
             }
@@ -346,8 +345,8 @@ namespace WindowsFormsApplication5
             trackFileDialog.FileName = name;
             if (trackFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // As with the PDF export, the extension is appended to whatever name was chosen.
-                FileStream trackFileName = new FileStream(trackFileDialog.FileName + ".doc", FileMode.Create);
+                // As with the PDF export, the extension is appended when the chosen name lacks it.
+                FileStream trackFileName = new FileStream(trackFileDialog.FileName.EndsWith(".doc", StringComparison.OrdinalIgnoreCase) ? trackFileDialog.FileName : trackFileDialog.FileName + ".doc", FileMode.Create);
                 trackFileName.Write(byteword, 0, byteword.Length);
                 trackFileName.Close();
             }

@@ -79,5 +79,9 @@ public class CurveTests : ProgramTest
         Assert.Equal(120, k.Q_max[3, 0]);
         Assert.Equal(86.12, k.Q_min[3, 0]);
         Assert.False(f.min_max("65-200"));
+        // Two single-curve records: each side keeps its own efficiencies.
+        k.data("32-160", "25-125", false);
+        Assert.Equal(58, k.l_max[2, 0]);
+        Assert.Equal(45, k.l_min[2, 0]);
     }
 }

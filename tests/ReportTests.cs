@@ -32,6 +32,17 @@ public class ReportTests : ProgramTest
     }
 
     [Fact]
+    public void An_axis_ending_on_a_round_thousand_keeps_a_readable_step()
+    {
+        print_chart1 p = new print_chart1();
+        p.head_max_x[5] = 1000;
+        Assert.Contains("max1: 100\n", render(show(p)).Replace("\r", ""));
+        print_chart2_2 q = new print_chart2_2 { name_pomp = "PO2 80-250", rpm = "1450", stage = "1" };
+        q.eff_max_x = new double[] { 0, 1000, 2000, 3000, 4000, 5000 };
+        Assert.Contains("max2: 500\n", render(show(q)).Replace("\r", ""));
+    }
+
+    [Fact]
     public void A_parameter_the_report_does_not_declare_is_refused()
     {
         print_chart2_2 p = show(new print_chart2_2());
