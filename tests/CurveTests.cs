@@ -49,6 +49,7 @@ public class CurveTests : ProgramTest
     [Fact]
     public void A_curve_cell_opens_nothing_once_the_flow_box_is_emptied()
     {
+        // Each click must return without throwing and without opening its window.
         Form1 f = show(new Form1());
         DataGridView g = water(f, "108", "38.1");
         find<TextBox>(f, "txtq").Text = "";
