@@ -90,7 +90,7 @@ namespace WindowsFormsApplication5
                 return;
             if (e.ColumnIndex == 1)
             {
-                chart_tarash_g_1 chart_f = new chart_tarash_g_1();
+                chart_tarash_g chart_f = new chart_tarash_g();
                 chart_f.name = dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString();
                 try
                 {

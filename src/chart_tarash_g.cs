@@ -68,9 +68,4 @@ namespace WindowsFormsApplication5
                 "txtnpsh", npsh_r_y.ToString("0.##"), "name_pomp", name);
         }
     }
-
-    /// <summary>The water search's name for the same window.</summary>
-    public class chart_tarash_g_1 : chart_tarash_g
-    {
-    }
 }

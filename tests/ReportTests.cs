@@ -53,7 +53,7 @@ public class ReportTests : ProgramTest
     [Fact]
     public void Selection_curves_print_to_a_report_with_the_duty_point_figures()
     {
-        chart_tarash_g_1 c = show(new chart_tarash_g_1 { name = "EN 65-200/1", name_file = "65-200", diax = 210, diax_un = "210",
+        chart_tarash_g c = show(new chart_tarash_g { name = "EN 65-200/1", name_file = "65-200", diax = 210, diax_un = "210",
             current_rpm = 1450, stage = 1, Q = 108, y = 38.1, q_unit = "مترمکعب بر ساعت", h_unit = "متر" });
         string text = render(show(c.report()));
         Assert.Contains("txtdiax: 210", text);
