@@ -88,7 +88,6 @@ namespace WindowsFormsApplication5
             }
             #endregion
 
-            double q = (double)t[t.Count - 1];
             double cost = 0;
 
             for (int i = 0; i < t.Count; i++)
@@ -434,7 +433,6 @@ namespace WindowsFormsApplication5
             }
             #endregion
 
-            double q = (double)t[t.Count - 1];
             double cost = 0;
 
             for (int i = 0; i < t.Count; i++)
@@ -639,7 +637,6 @@ namespace WindowsFormsApplication5
 
         public void set_image(DataGridView g1)
         {
-            string temp = "";
             for (int i = 0; i < g1.Rows.Count; i++)
             {
                 // Images are picked by substrings of the model name in column 2; later matches
@@ -743,7 +740,6 @@ namespace WindowsFormsApplication5
                             try
                             {
                                 #region swap
-                                int count = g.Rows.Count;
                                 DataGridViewRowCollection rows = g.Rows;
                                 DataGridViewRow row = rows[j + 1];
                                 rows.Remove(row);
@@ -776,7 +772,6 @@ namespace WindowsFormsApplication5
                             try
                             {
                                 #region swap
-                                int count = g.Rows.Count;
                                 DataGridViewRowCollection rows = g.Rows;
                                 DataGridViewRow row = rows[j + 1];
                                 rows.Remove(row);

@@ -96,11 +96,6 @@ namespace WindowsFormsApplication5
         }
         public string hl_150_250_2(double diav1, double diav2, double diavx)
         {
-            double hd1 = 259;
-            double hd2 = 259;
-            double hd3 = 250;
-            double hd4 = 250;
-
             double hdx, hdy;
             string p = "";
             // Runs from 250/250 at diavx = diav1 to 225/175 at diavx = diav2, with the same

@@ -23,7 +23,6 @@ namespace WindowsFormsApplication5
         /// </summary>
         public double set_tavan(string name1, bool flag_nafti, double[,] Q_result, double Q, double diax, double[,] d1, double[,] d2)
         {
-            string[] stp = null;
             string st = "";
 
             flag_bi_tarash = false;

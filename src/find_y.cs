@@ -18,7 +18,6 @@ namespace WindowsFormsApplication5
             start_ = start;
             try
             {
-                double[] var = new double[3];
                 double min_x = min(Qx);
                 double max_x = max(Qx);
                 double y_len = max_x - min_x;

@@ -47,8 +47,6 @@ namespace WindowsFormsApplication5
         public void cal_max(string name_file,bool nafti)
          {
 
-             string path="";
-
              string line ;
              System.IO.StreamReader file;
              if(nafti){
@@ -235,9 +233,7 @@ namespace WindowsFormsApplication5
        public void cal_max_tavan(string name_file,bool nafti)
          {
 
-             string path = "";
              string line;
-             string[] linew1=null;
              string linew;
             bool nadi=false;
              System.IO.StreamReader file;
@@ -373,8 +369,6 @@ namespace WindowsFormsApplication5
         /// </summary>
         public void cal_min(string name_file,bool nafti)
          {
-
-             string path = "";
 
              string line;
              System.IO.StreamReader file;
@@ -550,9 +544,7 @@ namespace WindowsFormsApplication5
       public void cal_min_tavan(string name_file,bool nafti)
          {
 
-             string path = "";
              string line;
-             string[] linew1=null;
              string linew;
             bool nadi=false;
              System.IO.StreamReader file;

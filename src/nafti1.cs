@@ -14,13 +14,11 @@ namespace WindowsFormsApplication5
         private string name;
         private double flag_h;
         private double flag_p;
-        private double flag_tarash;
         private System.Collections.ArrayList token_tarash = new System.Collections.ArrayList();
         private string[] tabaghe_tarash = new string[600];
         private int count_tabaghe_tarash = 0;
         private string[] tabaghe_tarash_limit = new string[600];
         private int count_tarash_limit = 0;
-        private string[] eff = new string[1000];
         private string[] pomp_type = new string[200];
         private int count_pomp_type = 0;
         private string name_2;
@@ -63,13 +61,10 @@ namespace WindowsFormsApplication5
         private double[,] d1 = new double[6, 1];
         private double[,] d2 = new double[6, 1];
         private eff eff1 = new eff();
-        private double[] best = new double[1000000];
         private double result = 0;
         private double max_temp = 0;
         private double[,] Hx_result = new double[6, 1];
         private double[,] Qx_result = new double[6, 1];
-        private double[]  point_ = new double[6];
-        private System.Collections.ArrayList all_point = new System.Collections.ArrayList();
         private double current_stage = 1;
         private double current_rpm = 1450;
         private double base_rpm = 1450;
@@ -937,7 +932,6 @@ namespace WindowsFormsApplication5
                 m.Add(temp2);
                 temp = temp + 0.0001;
             }
-            double s = (double)m[m.Count - 1];
             double ttt = 0;
             for (int i1 = 0; i1 < m.Count; i1++)
             {
@@ -1158,7 +1152,6 @@ namespace WindowsFormsApplication5
                 temp = temp + 0.0001;
 
             }
-            double s = (double)arrayy[arrayy.Count - 1];
             double ttt = 0;
 
             for (int i1 = 0; i1 < arrayy.Count; i1++)
@@ -1233,7 +1226,6 @@ namespace WindowsFormsApplication5
                 arrayy.Add(temp2);
                 temp = temp + 0.0001;
             }
-            double s = (double)arrayy[arrayy.Count - 1];
             double ttt = 0;
             for (int i1 = 0; i1 < arrayy.Count; i1++)
             {

@@ -103,10 +103,6 @@ namespace WindowsFormsApplication5
            // through this binding source.
            this.positionBindingSource.DataSource = ds;
             IList<ReportParameter> param = new List<ReportParameter>();
-            String s = max_1().ToString();
-           s = max_2().ToString();
-           s = max_3().ToString();
-            s = max_4().ToString();
             // Each max is the largest x of one chart, used as the axis maximum.
             double max1 = max_1();
             double max2 = max_2();
@@ -195,18 +191,13 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
             Warning[] warnings;
-            string deviceInfo;
             string mimeTyle;
             string encoding;
             string[] streamids;
             string DisplayName = string.Empty;
-            DisplayName = string.Empty;
             string extension = string.Empty;
-            LocalReport lc = new LocalReport();
             this.reportViewer1.LocalReport.DisplayName = DisplayName;
-            lc.DataSources.Clear();
-            // Renders the report shown in the viewer, including its parameters and data; lc is not
-            // the report being rendered.
+            // Renders the report shown in the viewer, including its parameters and data.
             Byte[] bytes = this.reportViewer1.LocalReport.Render("PDF", null, out mimeTyle, out encoding, out extension, out streamids, out warnings);
                            
             
@@ -233,17 +224,13 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
             Warning[] warnings;
-            string deviceInfo;
             string mimeTyle;
             string encoding;
             string extension = string.Empty;
             string[] streamids;
             string DisplayName = string.Empty;
-            DisplayName = string.Empty;
            
-            LocalReport lc = new LocalReport();
             this.reportViewer1.LocalReport.DisplayName = DisplayName;
-            lc.DataSources.Clear(); 
             // Renders the same viewer report as the PDF export, in the Excel format.
             Byte[] bytes = this.reportViewer1.LocalReport.Render("Excel", null, out mimeTyle, out encoding, out extension, out streamids, out warnings);
 
@@ -268,17 +255,13 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
             Warning[] warnings;
-            string deviceInfo;
             string mimeTyle;
             string encoding;
             string DisplayName = string.Empty;
             string extension = string.Empty;
             string[] streamids;
-            DisplayName = string.Empty;
            
-            LocalReport lc = new LocalReport();
             this.reportViewer1.LocalReport.DisplayName = DisplayName;
-            lc.DataSources.Clear();
             // Renders the same viewer report in the Word format; ".doc" is appended when saving.
             Byte[] bytes = this.reportViewer1.LocalReport.Render("Word", null, out mimeTyle, out encoding, out extension, out streamids, out warnings);
 

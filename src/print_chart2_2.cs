@@ -265,7 +265,6 @@ namespace WindowsFormsApplication5
         private void b_pdf_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            string deviceInfo;
             string mimeType, encoding, extension;
             string[] streamids;
             Microsoft.Reporting.WinForms.Warning[] warnings;
@@ -299,7 +298,6 @@ namespace WindowsFormsApplication5
         private void b_exel_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            string deviceInfo;
             string mimeType, encoding, extension;
             string[] streamids;
             Microsoft.Reporting.WinForms.Warning[] warnings;     
@@ -328,7 +326,6 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
                         
-            string deviceInfo;
             string mimeType, encoding, extension;
             string[] streamids;
             Microsoft.Reporting.WinForms.Warning[] warnings;  
