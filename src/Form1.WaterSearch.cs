@@ -11,31 +11,31 @@ namespace WindowsFormsApplication5
             // Affinity scaling: head grows with the square of the speed ratio and linearly with
             // stage count. For example rpm 2900 over base 1450 and 2 stages gives head times 2 ×
             // 2² = 8.
-            H1[0, 0] = (double)h_1[0, 0] * (double)stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[1, 0] = (double)h_1[1, 0] * (double)stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[2, 0] = (double)h_1[2, 0] * (double)stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[3, 0] = (double)h_1[3, 0] * (double)stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[4, 0] = h_1[4, 0] * (double)stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[5, 0] = h_1[5, 0] * (double)stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
+            H1[0, 0] = h_1[0, 0] * stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[1, 0] = h_1[1, 0] * stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[2, 0] = h_1[2, 0] * stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[3, 0] = h_1[3, 0] * stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[4, 0] = h_1[4, 0] * stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[5, 0] = h_1[5, 0] * stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
 
             // Flow scales linearly with the speed ratio, so 2900 over 1450 doubles each flow
             // point.
-            Q1[0, 0] = q_1[0, 0] * (double)(current_rpm / base_rpm);
-            Q1[1, 0] = q_1[1, 0] * (double)(current_rpm / base_rpm);
-            Q1[2, 0] = q_1[2, 0] * (double)(current_rpm / base_rpm);
-            Q1[3, 0] = q_1[3, 0] * (double)(current_rpm / base_rpm);
-            Q1[4, 0] = q_1[4, 0] * (double)(current_rpm / base_rpm);
-            Q1[5, 0] = q_1[5, 0] * (double)(current_rpm / base_rpm);
+            Q1[0, 0] = q_1[0, 0] * (current_rpm / base_rpm);
+            Q1[1, 0] = q_1[1, 0] * (current_rpm / base_rpm);
+            Q1[2, 0] = q_1[2, 0] * (current_rpm / base_rpm);
+            Q1[3, 0] = q_1[3, 0] * (current_rpm / base_rpm);
+            Q1[4, 0] = q_1[4, 0] * (current_rpm / base_rpm);
+            Q1[5, 0] = q_1[5, 0] * (current_rpm / base_rpm);
 
             // The allowed operating window is a fraction of the flow at point 3; with min_r 0.7
             // and Q1[3,0] 100 the lower limit is 70, then it is clamped to the curve's own first
             // and last flows.
-            x_min1_ran = (double)min_r * Q1[3, 0];
-            x_max1_ran = (double)max_r * Q1[3, 0];
+            x_min1_ran = min_r * Q1[3, 0];
+            x_max1_ran = max_r * Q1[3, 0];
 
             if (x_max1_ran > Q1[5, 0])
                 x_max1_ran = Q1[5, 0];
-            if (x_min1_ran <= (double)Q1[0, 0])
+            if (x_min1_ran <= Q1[0, 0])
                 x_min1_ran = Q1[0, 0];
 
             // The limits are exclusive, so a flow exactly at either limit is rejected.
@@ -162,49 +162,49 @@ namespace WindowsFormsApplication5
 
         public bool find_()
         {
-            H1[0, 0] = (double)h_1[0, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[1, 0] = (double)h_1[1, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[2, 0] = (double)h_1[2, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[3, 0] = (double)h_1[3, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[4, 0] = (double)h_1[4, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H1[5, 0] = (double)h_1[5, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
+            H1[0, 0] = h_1[0, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[1, 0] = h_1[1, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[2, 0] = h_1[2, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[3, 0] = h_1[3, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[4, 0] = h_1[4, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H1[5, 0] = h_1[5, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
 
-            H2[0, 0] = (double)h_2[0, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H2[1, 0] = (double)h_2[1, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H2[2, 0] = (double)h_2[2, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H2[3, 0] = (double)h_2[3, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H2[4, 0] = (double)h_2[4, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
-            H2[5, 0] = (double)h_2[5, 0] * (double)current_stage * (double)(current_rpm / base_rpm) * (double)(current_rpm / base_rpm);
+            H2[0, 0] = h_2[0, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H2[1, 0] = h_2[1, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H2[2, 0] = h_2[2, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H2[3, 0] = h_2[3, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H2[4, 0] = h_2[4, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
+            H2[5, 0] = h_2[5, 0] * current_stage * (current_rpm / base_rpm) * (current_rpm / base_rpm);
 
 
-            Q1[0, 0] = q_1[0, 0] * (double)(current_rpm / base_rpm);
-            Q1[1, 0] = q_1[1, 0] * (double)(current_rpm / base_rpm);
-            Q1[2, 0] = q_1[2, 0] * (double)(current_rpm / base_rpm);
-            Q1[3, 0] = q_1[3, 0] * (double)(current_rpm / base_rpm);
-            Q1[4, 0] = q_1[4, 0] * (double)(current_rpm / base_rpm);
-            Q1[5, 0] = q_1[5, 0] * (double)(current_rpm / base_rpm);
+            Q1[0, 0] = q_1[0, 0] * (current_rpm / base_rpm);
+            Q1[1, 0] = q_1[1, 0] * (current_rpm / base_rpm);
+            Q1[2, 0] = q_1[2, 0] * (current_rpm / base_rpm);
+            Q1[3, 0] = q_1[3, 0] * (current_rpm / base_rpm);
+            Q1[4, 0] = q_1[4, 0] * (current_rpm / base_rpm);
+            Q1[5, 0] = q_1[5, 0] * (current_rpm / base_rpm);
 
-            Q2[0, 0] = q_2[0, 0] * (double)(current_rpm / base_rpm);
-            Q2[1, 0] = q_2[1, 0] * (double)(current_rpm / base_rpm);
-            Q2[2, 0] = q_2[2, 0] * (double)(current_rpm / base_rpm);
-            Q2[3, 0] = q_2[3, 0] * (double)(current_rpm / base_rpm);
-            Q2[4, 0] = q_2[4, 0] * (double)(current_rpm / base_rpm);
-            Q2[5, 0] = q_2[5, 0] * (double)(current_rpm / base_rpm);
+            Q2[0, 0] = q_2[0, 0] * (current_rpm / base_rpm);
+            Q2[1, 0] = q_2[1, 0] * (current_rpm / base_rpm);
+            Q2[2, 0] = q_2[2, 0] * (current_rpm / base_rpm);
+            Q2[3, 0] = q_2[3, 0] * (current_rpm / base_rpm);
+            Q2[4, 0] = q_2[4, 0] * (current_rpm / base_rpm);
+            Q2[5, 0] = q_2[5, 0] * (current_rpm / base_rpm);
 
-            x_min1_ran = (double)min_r * Q1[3, 0];
-            x_max1_ran = (double)max_r * Q1[3, 0];
+            x_min1_ran = min_r * Q1[3, 0];
+            x_max1_ran = max_r * Q1[3, 0];
 
             if (x_max1_ran > Q1[5, 0])
                 x_max1_ran = Q1[5, 0];
-            if (x_min1_ran <= (double)Q1[0, 0])
+            if (x_min1_ran <= Q1[0, 0])
                 x_min1_ran = Q1[0, 0];
 
-            x_min2_ran = (double)min_r * Q2[3, 0];
-            x_max2_ran = (double)max_r * Q2[3, 0];
+            x_min2_ran = min_r * Q2[3, 0];
+            x_max2_ran = max_r * Q2[3, 0];
 
             if (x_max2_ran > Q2[5, 0])
                 x_max2_ran = Q2[5, 0];
-            if (x_min2_ran <= (double)Q2[0, 0])
+            if (x_min2_ran <= Q2[0, 0])
                 x_min2_ran = Q2[0, 0];
 
 
@@ -271,22 +271,22 @@ namespace WindowsFormsApplication5
 
         private double min(double[,] d)
         {
-            double min = (double)d[0, 0];
+            double min = d[0, 0];
             for (int i = 1; i < 6; i++)
             {
                 if (d[i, 0] < min)
-                    min = (double)d[i, 0];
+                    min = d[i, 0];
             }
             return min;
         }
 
         private double max(double[,] d)
         {
-            double max = (double)d[0, 0];
+            double max = d[0, 0];
             for (int i = 1; i < 6; i++)
             {
                 if (d[i, 0] > max)
-                    max = (double)d[i, 0];
+                    max = d[i, 0];
             }
             return max;
         }
@@ -315,8 +315,8 @@ namespace WindowsFormsApplication5
             {
                 // Head and flow of a trimmed impeller of diameter dn, interpolated linearly
                 // between the two curves at each point.
-                temp_h[i, 0] = (double)h1[i, 0] - ((h1[i, 0] - h2[i, 0]) * (d1[i, 0] - dn) / (d1[i, 0] - d2[i, 0]));
-                temp_q[i, 0] = (double)q1[i, 0] - ((q1[i, 0] - q2[i, 0]) * (d1[i, 0] - dn) / (d1[i, 0] - d2[i, 0]));
+                temp_h[i, 0] = h1[i, 0] - ((h1[i, 0] - h2[i, 0]) * (d1[i, 0] - dn) / (d1[i, 0] - d2[i, 0]));
+                temp_q[i, 0] = q1[i, 0] - ((q1[i, 0] - q2[i, 0]) * (d1[i, 0] - dn) / (d1[i, 0] - d2[i, 0]));
             }
 
             int size = 6;
@@ -517,7 +517,7 @@ namespace WindowsFormsApplication5
             // where that line reaches head y. If the two x_max values are equal the slope is
             // infinite and x1 is x_max1_ran.
             double m1 = (y_max1_ran - y_max2_ran) / (x_max1_ran - x_max2_ran);
-            double x1 = ((y - y_max1_ran) / ((double)m1)) + x_max1_ran;
+            double x1 = ((y - y_max1_ran) / (m1)) + x_max1_ran;
             double m2 = (y_min1_ran - y_min2_ran) / (x_min1_ran - x_min2_ran);
             double x2 = (y - y_min1_ran) / m2 + x_min1_ran;
 
@@ -536,7 +536,7 @@ namespace WindowsFormsApplication5
         private void run(double t)
         {
             max_temp = y + 1;
-            double d = (double)d1[0, 0];
+            double d = d1[0, 0];
             while (d2[0, 0] <= d)
             {
                 find_pomp(d, Q1, H1, Q2, H2, d1, d2, x, y, t);

@@ -942,7 +942,7 @@ namespace WindowsFormsApplication5
                     for (int k = 0; k < index; k++)
                     {
                         if (j1 != k)
-                            l[j1] = (l[j1] * ((double)m[i1] - (double)q1[k, 0])) / ((double)q1[j1, 0] - (double)q1[k, 0]);
+                            l[j1] = (l[j1] * ((double)m[i1] - q1[k, 0])) / (q1[j1, 0] - q1[k, 0]);
                     }
                     ttt += h1[j1, 0] * l[j1];
                 }
@@ -1163,7 +1163,7 @@ namespace WindowsFormsApplication5
                     for (int k = 0; k < index; k++)
                     {
                         if (j1 != k)
-                            l[j1] = (l[j1] * ((double)arrayy[i1] - (double)qx[k, 0])) / ((double)qx[j1, 0] - (double)qx[k, 0]);
+                            l[j1] = (l[j1] * ((double)arrayy[i1] - qx[k, 0])) / (qx[j1, 0] - qx[k, 0]);
                     }
                     ttt += hx[j1, 0] * l[j1];
                 }
@@ -1238,7 +1238,7 @@ namespace WindowsFormsApplication5
                         // Lagrange basis term. The six flows must all differ, or the division by
                         // zero gives infinity or NaN in the head values without any exception.
                         if (j1 != k)
-                            l[j1] = (l[j1] * ((double)arrayy[i1] - (double)q1[k, 0])) / ((double)q1[j1, 0] - (double)q1[k, 0]);
+                            l[j1] = (l[j1] * ((double)arrayy[i1] - q1[k, 0])) / (q1[j1, 0] - q1[k, 0]);
                     }
                     ttt += h1[j1, 0] * l[j1];
                 }
