@@ -32,8 +32,7 @@ namespace WindowsFormsApplication5
             // run reads all six items, not just the one that was clicked. That is why every item
             // passed in must already be in its final checked state.
             n.run(M_PO1, M_PO2, M_PB1, M_PB4, M_PV1, MM_PV4);
-            System.Collections.ArrayList p = new System.Collections.ArrayList();
-            p = n.get_data();
+            System.Collections.ArrayList p = n.get_data();
             // Each name goes in column 2, which the cell-click handlers read back as the model
             // name. Each Rows.Add(1) appends one row, so row j lines up with list entry j only
             // because the grid starts empty.
@@ -66,8 +65,7 @@ namespace WindowsFormsApplication5
             dataGridViewX2.Rows.Clear();
             nafti_mahsool n = new nafti_mahsool();
             n.run(M_PO1, M_PO2, M_PB1, M_PB4, M_PV1, MM_PV4);
-            System.Collections.ArrayList p = new System.Collections.ArrayList();
-            p = n.get_data();
+            System.Collections.ArrayList p = n.get_data();
             for (int j = 0; j < p.Count; j++)
             {
                 string tt1 = (string)p[j];
@@ -92,8 +90,7 @@ namespace WindowsFormsApplication5
             dataGridViewX2.Rows.Clear();
             nafti_mahsool n = new nafti_mahsool();
             n.run(M_PO1, M_PO2, M_PB1, M_PB4, M_PV1, MM_PV4);
-            System.Collections.ArrayList p = new System.Collections.ArrayList();
-            p = n.get_data();
+            System.Collections.ArrayList p = n.get_data();
             for (int j = 0; j < p.Count; j++)
             {
                 string tt1 = (string)p[j];
@@ -118,8 +115,7 @@ namespace WindowsFormsApplication5
             dataGridViewX2.Rows.Clear();
             nafti_mahsool n = new nafti_mahsool();
             n.run(M_PO1, M_PO2, M_PB1, M_PB4, M_PV1, MM_PV4);
-            System.Collections.ArrayList p = new System.Collections.ArrayList();
-            p = n.get_data();
+            System.Collections.ArrayList p = n.get_data();
             for (int j = 0; j < p.Count; j++)
             {
                 string tt1 = (string)p[j];
@@ -144,8 +140,7 @@ namespace WindowsFormsApplication5
             dataGridViewX2.Rows.Clear();
             nafti_mahsool n = new nafti_mahsool();
             n.run(M_PO1, M_PO2, M_PB1, M_PB4, M_PV1, MM_PV4);
-            System.Collections.ArrayList p = new System.Collections.ArrayList();
-            p = n.get_data();
+            System.Collections.ArrayList p = n.get_data();
             for (int j = 0; j < p.Count; j++)
             {
                 string tt1 = (string)p[j];
@@ -177,8 +172,7 @@ namespace WindowsFormsApplication5
             
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 // Every entry returned by mh.get must be a string, or the cast throws.
@@ -210,8 +204,7 @@ namespace WindowsFormsApplication5
             
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];
@@ -241,8 +234,7 @@ namespace WindowsFormsApplication5
 
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];
@@ -272,8 +264,7 @@ namespace WindowsFormsApplication5
 
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];
@@ -302,8 +293,7 @@ namespace WindowsFormsApplication5
 
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];
@@ -332,8 +322,7 @@ namespace WindowsFormsApplication5
 
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];
@@ -363,8 +352,7 @@ namespace WindowsFormsApplication5
 
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];
@@ -394,8 +382,7 @@ namespace WindowsFormsApplication5
 
             mh.run(M_EN_EA_ER, M_DSP, M_HDS, M_HOP, M_PV4, M_SHV, M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN, M_WKL_MC_CV_MD);
 
-            System.Collections.ArrayList show = new System.Collections.ArrayList();
-            show = mh.get();
+            System.Collections.ArrayList show = mh.get();
             for (int i = 0; i < show.Count; i++)
             {
                 string tt = (string)show[i];

@@ -811,8 +811,7 @@ namespace WindowsFormsApplication5
             dataGridViewX2.Rows.Clear();
             nafti_mahsool q = new nafti_mahsool();
             q.run(M_PO1, M_PO2, M_PB1, M_PB4, M_PV1, MM_PV4);
-            ArrayList a = new ArrayList();
-            a = q.get_data();
+            ArrayList a = q.get_data();
             for (int i = 0; i < a.Count; i++)
             {
                 string temp = (string)a[i];

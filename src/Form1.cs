@@ -125,8 +125,7 @@ namespace WindowsFormsApplication5
                                         // produce several rows that share the same curve data.
                                         for (int i = 0; i < count_search_pomp; ++i)
                                         {
-                                            info temp;
-                                            temp = new info();
+                                            info temp = new info();
                                             temp.real_name = name_2;
 
                                             dataGridView1.Rows.Add(1);
@@ -209,8 +208,7 @@ namespace WindowsFormsApplication5
                                         {
                                             for (int i = 0; i < count_search_pomp; ++i)
                                             {
-                                                info temp;
-                                                temp = new info();
+                                                info temp = new info();
                                                 temp.real_name = name_2;
 
                                                 dataGridView1.Rows.Add(1);
@@ -264,8 +262,7 @@ namespace WindowsFormsApplication5
                                         // token_name entry is listed.
                                         for (int i = 0; i < count_search_pomp; ++i)
                                         {
-                                            info temp;
-                                            temp = new info();
+                                            info temp = new info();
                                             temp.real_name = name_2;
 
                                             dataGridView1.Rows.Add(1);
@@ -343,8 +340,7 @@ namespace WindowsFormsApplication5
                                             {
                                                 for (int i = 0; i < count_search_pomp; ++i)
                                                 {
-                                                    info temp;
-                                                    temp = new info();
+                                                    info temp = new info();
                                                     temp.real_name = name_2;
 
                                                     dataGridView1.Rows.Add(1);
@@ -400,8 +396,7 @@ namespace WindowsFormsApplication5
                                                 {
                                                     for (int i = 0; i < count_search_pomp; ++i)
                                                     {
-                                                        info temp;
-                                                        temp = new info();
+                                                        info temp = new info();
                                                         temp.real_name = name_2;
 
                                                         dataGridView1.Rows.Add(1);
@@ -453,8 +448,7 @@ namespace WindowsFormsApplication5
                                             {
                                                 for (int i = 0; i < count_search_pomp; ++i)
                                                 {
-                                                    info temp;
-                                                    temp = new info();
+                                                    info temp = new info();
                                                     temp.real_name = name_2;
 
                                                     dataGridView1.Rows.Add(1);
@@ -573,8 +567,7 @@ namespace WindowsFormsApplication5
                                             {
                                                 for (int i = 0; i < count_search_pomp; ++i)
                                                 {
-                                                    info temp;
-                                                    temp = new info();
+                                                    info temp = new info();
                                                     temp.real_name = name_2;
 
                                                     dataGridView1.Rows.Add(1);
@@ -617,8 +610,7 @@ namespace WindowsFormsApplication5
                                         {
                                             for (int i = 0; i < count_search_pomp; ++i)
                                             {
-                                                info temp;
-                                                temp = new info();
+                                                info temp = new info();
                                                 temp.real_name = name_2;
 
                                                 dataGridView1.Rows.Add(1);
