@@ -189,7 +189,7 @@ namespace WindowsFormsApplication5
         /// <summary>
         /// Same flow as M_EN_EA_ER_Click with M_WKL_MC_CV_MD as the only selection.
         /// </summary>
-        private void M_WKL_MC_CV_Click(object sender, EventArgs e)
+        private void M_WKL_MC_CV_MD_Click(object sender, EventArgs e)
         {
             M_EN_EA_ER.Checked = false;
             M_DSP.Checked = false;
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication5
         /// <summary>
         /// Same flow as M_EN_EA_ER_Click with the long URD… item as the only selection.
         /// </summary>
-        private void M_URD_UQH_BPD_URN_BPN_BPH_BRTS_Click(object sender, EventArgs e)
+        private void M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN_Click(object sender, EventArgs e)
         {
             M_EN_EA_ER.Checked = false;
             M_DSP.Checked = false;

@@ -796,10 +796,10 @@ namespace WindowsFormsApplication5
             this.M_SHV.Click += new System.EventHandler(this.M_SHV_Click);
             this.M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN.Name = "M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN";
             this.M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN.Text = "URD, UQH, BPD, URN, ...";
-            this.M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN.Click += new System.EventHandler(this.M_URD_UQH_BPD_URN_BPN_BPH_BRTS_Click);
+            this.M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN.Click += new System.EventHandler(this.M_URD_UQH_BPD_URN_BPN_BPH_BRTS_BQTS_BRVS_UQN_Click);
             this.M_WKL_MC_CV_MD.Name = "M_WKL_MC_CV_MD";
             this.M_WKL_MC_CV_MD.Text = "WKL, MC, CV, MD";
-            this.M_WKL_MC_CV_MD.Click += new System.EventHandler(this.M_WKL_MC_CV_Click);
+            this.M_WKL_MC_CV_MD.Click += new System.EventHandler(this.M_WKL_MC_CV_MD_Click);
             this.dataGridViewX1.AllowUserToAddRows = false;
             this.dataGridViewX1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             new System.Windows.Forms.DataGridViewImageColumn { HeaderText = "" },

@@ -121,7 +121,7 @@ namespace WindowsFormsApplication5
         /// The speed limits of data3.txt for name, read as nafti1 reads data3_1.txt: "/h" lines
         /// set flag_h to the head limit, "/p" lines set flag_p.
         /// </summary>
-        private bool checke_tarash_limit(string name)
+        private bool check_tarash_limit(string name)
         {
             flag_h = -1;
             flag_p = -1;

@@ -42,7 +42,7 @@ namespace WindowsFormsApplication5
                 {
                     if (!flag_break)
                     {
-                        if (checke_tarash_limit(name))
+                        if (check_tarash_limit(name))
                         {
                             int counter = 0;
                             while (counter < 6)
@@ -524,7 +524,7 @@ namespace WindowsFormsApplication5
                     {
                         // Single-curve layout. There is no q_2, h_2, d1 or d2 in the file, so d1
                         // and d2 keep whatever an earlier record left in them.
-                        if (checke_tarash_limit(name))
+                        if (check_tarash_limit(name))
                         {
                             int counter = 0;
                             while (counter < 6)

@@ -38,7 +38,7 @@ namespace WindowsFormsApplication5
         private System.Windows.Forms.TextBox txtmin1;
         private System.Windows.Forms.TextBox txtmax1;
         private System.Windows.Forms.ComboBox txtrpm;
-        public System.Collections.ArrayList dataGridView1 = new System.Collections.ArrayList();
+        public System.Collections.ArrayList rows = new System.Collections.ArrayList();
         public System.Collections.ArrayList show_info = new System.Collections.ArrayList();
         private System.Windows.Forms.CheckBox C_PO1;
         private System.Windows.Forms.CheckBox C_PO2;
@@ -216,7 +216,7 @@ namespace WindowsFormsApplication5
         /// flags reset to -1, meaning "no limit", on every call. Returns false when no line
         /// matches. A non-numeric field throws FormatException.
         /// </summary>
-        private bool checke_tarash_limit(string name)
+        private bool check_tarash_limit(string name)
         {
             flag_h = -1;
             flag_p = -1;
@@ -302,7 +302,7 @@ namespace WindowsFormsApplication5
                         // A model with no line in data3_1.txt, or whose speed range excludes the
                         // chosen rpm, is skipped. Its data lines are still read so the stream
                         // stays aligned.
-                        if (checke_tarash_limit(name))
+                        if (check_tarash_limit(name))
                         {
                             ss = sr.ReadLine();
                             q_1[0, 0] = double.Parse(ss, CultureInfo.InvariantCulture);
@@ -441,7 +441,7 @@ namespace WindowsFormsApplication5
                                             // cal_diax.
                                             string s3 = cal_diax(name_2);
                                             if (s3 != "-") tt[1] = s3;
-                                            dataGridView1.Add(tt);
+                                            rows.Add(tt);
                                             count_p++;
                                         }
                                     }
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication5
                                             tt[1] = result.ToString();
                                             string s3 = cal_diax(name_2);
                                             if (s3 != "-") tt[1] = s3;
-                                            dataGridView1.Add(tt);
+                                            rows.Add(tt);
                                             count_p++;
                                         }
                                     }
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication5
                                         show_info.Add(zx);
                                         string s3 = cal_diax(name_2);
                                         if (s3 != "-") tt[1] = s3;
-                                        dataGridView1.Add(tt);
+                                        rows.Add(tt);
                                         count_p++;
                                     }
                                 }
@@ -564,7 +564,7 @@ namespace WindowsFormsApplication5
                                                     tt[1] = result.ToString();
                                                     string s3 = cal_diax(name_2);
                                                     if (s3 != "-") tt[1] = s3;
-                                                    dataGridView1.Add(tt);
+                                                    rows.Add(tt);
                                                     count_p++;
                                                 }
                                             }
@@ -600,7 +600,7 @@ namespace WindowsFormsApplication5
                                                     tt[1] = result.ToString();
                                                     string s3 = cal_diax(name_2);
                                                     if (s3 != "-") tt[1] = s3;
-                                                    dataGridView1.Add(tt);
+                                                    rows.Add(tt);
                                                     count_p++;
                                                 }
                                             }
@@ -634,7 +634,7 @@ namespace WindowsFormsApplication5
                                                 show_info.Add(zx);
                                                 string s3 = cal_diax(name_2);
                                                 if (s3 != "-") tt[1] = s3;
-                                                dataGridView1.Add(tt);
+                                                rows.Add(tt);
                                                 count_p++;
                                             }
                                         }
@@ -677,7 +677,7 @@ namespace WindowsFormsApplication5
                         }
                     }
                     else {
-                        if (checke_tarash_limit(name))
+                        if (check_tarash_limit(name))
                         {
                             ss = sr.ReadLine();
                             q_1[0, 0] = Convert.ToDouble(ss, CultureInfo.InvariantCulture);
@@ -746,7 +746,7 @@ namespace WindowsFormsApplication5
                                                     string[] tt = new string[2];
                                                     tt[0] = t2;
                                                     tt[1] = "-";
-                                                    dataGridView1.Add(tt);
+                                                    rows.Add(tt);
                                                     count_p++;
                                                 }
                                             }
@@ -770,7 +770,7 @@ namespace WindowsFormsApplication5
                                                 string[] tt = new string[2];
                                                 tt[0] = t2;
                                                 tt[1] = "-";
-                                                dataGridView1.Add(tt);
+                                                rows.Add(tt);
                                                 count_p++;
                                             }
                                         }
@@ -1324,7 +1324,7 @@ namespace WindowsFormsApplication5
         /// read. The check boxes and rpm box are kept by reference and read later.
         /// </summary>
         public void run(string txtq_1, string txth_1, System.Windows.Forms.ComboBox txtrpm_1, System.Windows.Forms.TextBox txtmin1_1, System.Windows.Forms.TextBox txtmax1_1, System.Windows.Forms.CheckBox C_PO1_1, System.Windows.Forms.CheckBox C_PO2_1, System.Windows.Forms.CheckBox C_PB1_1, System.Windows.Forms.CheckBox C_PB4_1, System.Windows.Forms.CheckBox C_PV1_1, System.Windows.Forms.CheckBox CC_PV4_1) {
-            dataGridView1.Clear();
+            rows.Clear();
             show_info.Clear();
             token_tarash.Clear();
             txtq = new System.Windows.Forms.TextBox();
@@ -1344,7 +1344,7 @@ namespace WindowsFormsApplication5
             // "2900" there too.
             txtrpm.Text = txtrpm.Text.Replace(" (50Hz)", "");
             txtrpm.Text = txtrpm.Text.Replace(" (60Hz)", "");
-            dataGridView1.Clear();
+            rows.Clear();
             string ss = txtmin1.Text;
             string ss1 = txtmax1.Text;
             min_r = double.Parse(ss, CultureInfo.InvariantCulture);
@@ -1364,7 +1364,7 @@ namespace WindowsFormsApplication5
         /// Returns the live list, not a copy. The next run clears and refills it.
         /// </summary>
         public System.Collections.ArrayList get_data() {
-            return dataGridView1;
+            return rows;
         }
 
         protected override void Dispose(bool disposing)

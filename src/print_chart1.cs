@@ -110,10 +110,10 @@ namespace WindowsFormsApplication5
             double max4 = max_4();
             // Each bet is the axis step derived from that maximum. For a maximum of 250 the step
             // is 50.
-            double bet1 = betweeen(max1);
-            double bet2 = betweeen(max2);
-            double bet3 = betweeen(max3);
-            double bet4 = betweeen(max4);
+            double bet1 = between(max1);
+            double bet2 = between(max2);
+            double bet3 = between(max3);
+            double bet4 = between(max4);
             // The "maxN" parameters carry the step and the "max_N" parameters carry the maximum.
             // The names must match the parameters in Report1.rdlc.
             param.Add(new ReportParameter("max1", bet1.ToString()));
@@ -191,14 +191,14 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
             Warning[] warnings;
-            string mimeTyle;
+            string mimeType;
             string encoding;
             string[] streamids;
             string DisplayName = string.Empty;
             string extension = string.Empty;
             this.reportViewer1.LocalReport.DisplayName = DisplayName;
             // Renders the report shown in the viewer, including its parameters and data.
-            Byte[] bytes = this.reportViewer1.LocalReport.Render("PDF", null, out mimeTyle, out encoding, out extension, out streamids, out warnings);
+            Byte[] bytes = this.reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out extension, out streamids, out warnings);
                            
             
 
@@ -224,7 +224,7 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
             Warning[] warnings;
-            string mimeTyle;
+            string mimeType;
             string encoding;
             string extension = string.Empty;
             string[] streamids;
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication5
            
             this.reportViewer1.LocalReport.DisplayName = DisplayName;
             // Renders the same viewer report as the PDF export, in the Excel format.
-            Byte[] bytes = this.reportViewer1.LocalReport.Render("Excel", null, out mimeTyle, out encoding, out extension, out streamids, out warnings);
+            Byte[] bytes = this.reportViewer1.LocalReport.Render("Excel", null, out mimeType, out encoding, out extension, out streamids, out warnings);
 
             SaveFileDialog fileDialog = new SaveFileDialog();
             fileDialog.Filter = "*xls files *.xls|*.*";
@@ -255,7 +255,7 @@ namespace WindowsFormsApplication5
         {
             this.Cursor = Cursors.WaitCursor;
             Warning[] warnings;
-            string mimeTyle;
+            string mimeType;
             string encoding;
             string DisplayName = string.Empty;
             string extension = string.Empty;
@@ -263,7 +263,7 @@ namespace WindowsFormsApplication5
            
             this.reportViewer1.LocalReport.DisplayName = DisplayName;
             // Renders the same viewer report in the Word format; ".doc" is appended when saving.
-            Byte[] bytes = this.reportViewer1.LocalReport.Render("Word", null, out mimeTyle, out encoding, out extension, out streamids, out warnings);
+            Byte[] bytes = this.reportViewer1.LocalReport.Render("Word", null, out mimeType, out encoding, out extension, out streamids, out warnings);
 
             SaveFileDialog fileDialog = new SaveFileDialog();
             fileDialog.Filter = "*doc files *.doc|*.*";
@@ -295,7 +295,7 @@ namespace WindowsFormsApplication5
         /// or below fall to the final branch and return 10. For example, 7 gives 1, 60 gives 5,
         /// 1000 gives 100 and 12000 gives 2000.
         /// </summary>
-        public double betweeen(double m)
+        public double between(double m)
         {
 
             if ((0 < m) && (m <= 10))

@@ -101,10 +101,10 @@ namespace WindowsFormsApplication5
             IList<ReportParameter> reportParameter = new List<ReportParameter>();
             // Index 5 is the last of the six points, so each max parameter is the axis step picked
             // for the largest max-curve x value.
-            reportParameter.Add(new ReportParameter("max1", betweeen(head_max_x[5]).ToString()));
-            reportParameter.Add(new ReportParameter("max2", betweeen(eff_max_x[5]).ToString()));
-            reportParameter.Add(new ReportParameter("max3", betweeen(npsh_max_x[5]).ToString()));
-            reportParameter.Add(new ReportParameter("max4",betweeen(power_max_x[5]).ToString()));
+            reportParameter.Add(new ReportParameter("max1", between(head_max_x[5]).ToString()));
+            reportParameter.Add(new ReportParameter("max2", between(eff_max_x[5]).ToString()));
+            reportParameter.Add(new ReportParameter("max3", between(npsh_max_x[5]).ToString()));
+            reportParameter.Add(new ReportParameter("max4",between(power_max_x[5]).ToString()));
             reportParameter.Add(new ReportParameter("rpm",rpm));
             reportParameter.Add(new ReportParameter("stage",stage));
             reportParameter.Add(new ReportParameter("diax",diax));
@@ -128,7 +128,7 @@ namespace WindowsFormsApplication5
         /// Each range holds its upper bound, so 1000 gives 100. Zero, negatives and anything over
         /// 10000 fall through to 10.
         /// </summary>
-        public double betweeen(double m)
+        public double between(double m)
         {
             if (0 < m && m <= 10)
                 return 1;

@@ -106,11 +106,11 @@ namespace WindowsFormsApplication5
             positionBindingSource.DataSource = d;
             IList<ReportParameter> parameter = new List<ReportParameter>();
 
-            // Index 5 is the last point of each curve. The step comes from betweeen, so a last
+            // Index 5 is the last point of each curve. The step comes from between, so a last
             // head flow of 320 gives a max1 of 50.
-            parameter.Add(new ReportParameter("max1", betweeen(head_max_x[5]).ToString()));
-            parameter.Add(new ReportParameter("max2", betweeen(eff_max_x[5]).ToString()));
-            parameter.Add(new ReportParameter("max3", betweeen(power_max_x[5]).ToString()));
+            parameter.Add(new ReportParameter("max1", between(head_max_x[5]).ToString()));
+            parameter.Add(new ReportParameter("max2", between(eff_max_x[5]).ToString()));
+            parameter.Add(new ReportParameter("max3", between(power_max_x[5]).ToString()));
 
             parameter.Add(new ReportParameter("rpm", rpm));
             parameter.Add(new ReportParameter("stage", stage));
@@ -129,7 +129,7 @@ namespace WindowsFormsApplication5
         /// example, 7 gives 1, 75 gives 5, 750 gives 100, 1000 gives 100 and 7500 gives 1000.
         /// Zero, negatives and values over 10000 fall through to 10.
         /// </summary>
-        public double betweeen(double m)
+        public double between(double m)
         {
             
             if(0 < m && m <= 10)
