@@ -201,10 +201,8 @@ namespace WindowsFormsApplication5
                                     // set_tavan_tarash is below that same limit.
                                     if (flag_p != -1)
                                     {
-                                        // This must stay equal to the literal in the comparison
-                                        // below.
                                         flag_p = 350d;
-                                        if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < 350d)
+                                        if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < flag_p)
                                         {
                                             for (int i = 0; i < count_search_pomp; ++i)
                                             {
@@ -392,7 +390,7 @@ namespace WindowsFormsApplication5
                                             if (flag_p != -1)
                                             {
                                                 flag_p = 350d;
-                                                if (tavan1.set_tavan_tarash(name_2, x, d1, d2, Q1, H1, Q2, H2, result, false) < 350d)
+                                                if (tavan1.set_tavan_tarash(name_2, x, d1, d2, Q1, H1, Q2, H2, result, false) < flag_p)
                                                 {
                                                     for (int i = 0; i < count_search_pomp; ++i)
                                                     {
@@ -560,10 +558,9 @@ namespace WindowsFormsApplication5
                                     {
                                         if (flag_p != -1)
                                         {
-                                            // The power limit for this layout is 2.2. It must stay
-                                            // equal to the literal in the comparison below.
+                                            // The power limit for this layout is 2.2.
                                             flag_p = 2.2;
-                                            if (tavan1.set_tavan_bitarash(name, H1, Q1, false) < 2.2)
+                                            if (tavan1.set_tavan_bitarash(name, H1, Q1, false) < flag_p)
                                             {
                                                 for (int i = 0; i < count_search_pomp; ++i)
                                                 {

@@ -451,7 +451,7 @@ namespace WindowsFormsApplication5
                                     // overwritten with the fixed threshold that set_tavan_tarash's
                                     // result is compared against.
                                     flag_p = 350;
-                                    if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < 350) {
+                                    if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < flag_p) {
 
                                         for (int i = 0; i < count_search_pomp; i++)
                                         {
@@ -572,7 +572,7 @@ namespace WindowsFormsApplication5
                                         else if (flag_p != -1)
                                         {
                                             flag_p = 350;
-                                            if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < 350)
+                                            if (tavan1.set_tavan_tarash(name, x, d1, d2, Q1, H1, Q2, H2, result, false) < flag_p)
                                             {
 
                                                 for (int iii = 0; iii < count_search_pomp; iii++)
@@ -724,7 +724,7 @@ namespace WindowsFormsApplication5
                                             // "/p" entry matters. flag_p becomes the fixed
                                             // threshold for set_tavan_bitarash's result.
                                             flag_p = 2.2;
-                                            if (tavan1.set_tavan_bitarash(name, H1, Q1, false) < 2.2)
+                                            if (tavan1.set_tavan_bitarash(name, H1, Q1, false) < flag_p)
                                             {
                                                 for (int i1 = 0; i1 < count_search_pomp; i1++)
                                                 {
