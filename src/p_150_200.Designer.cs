@@ -74,7 +74,7 @@ namespace WindowsFormsApplication5
             this.MaximizeBox = false;
             this.Name = "p_150_200";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.p_150_200_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

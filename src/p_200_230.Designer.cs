@@ -75,7 +75,7 @@ namespace WindowsFormsApplication5
             this.MaximizeBox = false;
             this.Name = "p_200_230";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.p_200_230_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

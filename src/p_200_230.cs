@@ -10,7 +10,7 @@ namespace WindowsFormsApplication5
         {
             InitializeComponent();
         }
-        private void Form2_Load(object sender, EventArgs e)
+        private void p_200_230_Load(object sender, EventArgs e)
         {
 
         }

@@ -56,7 +56,7 @@ namespace WindowsFormsApplication5
             base.Dispose(disposing);
         }
 
-        private void Form2_Load(object sender, EventArgs e)
+        private void p_250_290_Load(object sender, EventArgs e)
         {
         }
 
@@ -110,7 +110,7 @@ namespace WindowsFormsApplication5
             base.MaximizeBox = false;
             base.Name = "p_250_290";
             base.StartPosition = FormStartPosition.CenterParent;
-            base.Load += new EventHandler(this.Form2_Load);
+            base.Load += new EventHandler(this.p_250_290_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -69,7 +69,7 @@ namespace WindowsFormsApplication5
             base.Dispose(disposing);
         }
 
-        private void Form2_Load(object sender, EventArgs e)
+        private void p_300_350_Load(object sender, EventArgs e)
         {
         }
 
@@ -136,7 +136,7 @@ namespace WindowsFormsApplication5
             base.MaximizeBox = false;
             base.Name = "p_300_350";
             base.StartPosition = FormStartPosition.CenterParent;
-            base.Load += new EventHandler(this.Form2_Load);
+            base.Load += new EventHandler(this.p_300_350_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -87,7 +87,7 @@ namespace WindowsFormsApplication5
             xx.WriteXmlSchema("Data.xsd");
         }
 
-        private void print_chart1_Load(object sender, EventArgs e)
+        private void print_chart1_1_Load(object sender, EventArgs e)
         {
             // Data.xml must be rewritten before it is read back below. Otherwise the report shows
             // the previous window's curves, or ReadXml fails on the first run.

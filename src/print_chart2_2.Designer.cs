@@ -180,7 +180,7 @@ namespace WindowsFormsApplication5
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "print_chart2_2";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.print_chart1_Load);
+            this.Load += new System.EventHandler(this.print_chart2_2_Load);
             ((System.ComponentModel.ISupportInitialize)(this.positionBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.positions)).EndInit();
             this.panelEx2.ResumeLayout(false);

@@ -93,7 +93,7 @@ namespace WindowsFormsApplication5
         public string txteff;
 
         public string txtnpsh;
-        private void print_chart1_Load(object sender, EventArgs e)
+        private void print_chart2_2_Load(object sender, EventArgs e)
         {
             // The data file has to be rewritten before it is read back, or the report shows the
             // points of the previous window.
