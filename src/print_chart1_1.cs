@@ -208,11 +208,8 @@ namespace WindowsFormsApplication5
             string[] streams;
             Warning[] warnings;
             string file_name = string.Empty;
-            LocalReport report = new LocalReport();
             reportViewer1.LocalReport.DisplayName = file_name;
-            report.DataSources.Clear();
-            // Renders the report already loaded in the viewer, with its data and parameters. The
-            // LocalReport created above plays no part in the output.
+            // Renders the report already loaded in the viewer, with its data and parameters.
             byte[] bytes = this.reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out fileNameExtension, out streams, out warnings);
             SaveFileDialog sfd = new SaveFileDialog();
             // The filter has only one description and pattern pair, and its pattern matches every
@@ -244,9 +241,7 @@ namespace WindowsFormsApplication5
             string[] streams;
             Warning[] warnings;
             string file_name = string.Empty;
-            LocalReport report = new LocalReport();
             reportViewer1.LocalReport.DisplayName = file_name;
-            report.DataSources.Clear();
             // Same flow as the PDF export, using the Excel renderer. The bytes are written
             // unchanged under the extension below.
             byte[] bytes = this.reportViewer1.LocalReport.Render("Excel", null, out mimeType, out encoding, out fileNameExtension, out streams, out warnings);
@@ -274,9 +269,7 @@ namespace WindowsFormsApplication5
             string[] streams;
             Warning[] warnings;
             string file_name = string.Empty;
-            LocalReport report = new LocalReport();
             reportViewer1.LocalReport.DisplayName = file_name;
-            report.DataSources.Clear();
             // Same flow as the PDF export, using the Word renderer. The output is saved with a
             // .doc extension.
             byte[] bytes = this.reportViewer1.LocalReport.Render("Word", null, out mimeType, out encoding, out fileNameExtension, out streams, out warnings);

@@ -269,11 +269,9 @@ namespace WindowsFormsApplication5
             string[] streamids;
             Microsoft.Reporting.WinForms.Warning[] warnings;
             string name = string.Empty;
-            Microsoft.Reporting.WinForms.LocalReport local = new LocalReport();
             reportViewer1.LocalReport.DisplayName = name;
-            local.DataSources.Clear();
             // This renders the report as shown in the viewer, with the parameters and data set in
-            // Load. The new LocalReport is not used for the output.
+            // Load.
             byte[] bytepdf = reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out extension, out streamids, out warnings);
             SaveFileDialog trackFileDialog = new SaveFileDialog();
             trackFileDialog.Filter = "*PDF files *.pdf|*.*";
@@ -302,9 +300,7 @@ namespace WindowsFormsApplication5
             string[] streamids;
             Microsoft.Reporting.WinForms.Warning[] warnings;     
             string name = string.Empty;
-            Microsoft.Reporting.WinForms.LocalReport local = new LocalReport();
             reportViewer1.LocalReport.DisplayName = name;
-            local.DataSources.Clear();
             byte[] byteexel = reportViewer1.LocalReport.Render("Excel", null, out mimeType, out encoding, out extension, out streamids, out warnings);
             SaveFileDialog trackFileDialog = new SaveFileDialog();
             trackFileDialog.Filter = "*xls files *.xls|*.*";
@@ -330,9 +326,7 @@ namespace WindowsFormsApplication5
             string[] streamids;
             Microsoft.Reporting.WinForms.Warning[] warnings;  
             string name = string.Empty;
-            Microsoft.Reporting.WinForms.LocalReport local = new LocalReport();
             reportViewer1.LocalReport.DisplayName = name;
-            local.DataSources.Clear();
             byte[] byteword = reportViewer1.LocalReport.Render("Word", null, out mimeType, out encoding, out extension, out streamids, out warnings);
             SaveFileDialog trackFileDialog = new SaveFileDialog();
             trackFileDialog.Filter = "*doc files *.doc|*.*";
