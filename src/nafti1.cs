@@ -1344,7 +1344,6 @@ namespace WindowsFormsApplication5
             // "2900" there too.
             txtrpm.Text = txtrpm.Text.Replace(" (50Hz)", "");
             txtrpm.Text = txtrpm.Text.Replace(" (60Hz)", "");
-            rows.Clear();
             string ss = txtmin1.Text;
             string ss1 = txtmax1.Text;
             min_r = double.Parse(ss, CultureInfo.InvariantCulture);
